@@ -1,0 +1,7 @@
+namespace SDP.Interface
+{
+    public interface IClient
+    {
+        void Send(byte[] data);
+    }
+}

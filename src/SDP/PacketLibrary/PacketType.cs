@@ -1,0 +1,11 @@
+namespace SDP.PacketLibrary
+{
+    public enum PacketType : byte
+    {
+        None,
+        StartPing,
+        Ping,
+        PingEnd,
+        Message
+    }
+}
