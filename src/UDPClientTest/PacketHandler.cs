@@ -15,16 +15,13 @@ namespace SDP.UDPClientTest
                 case PacketType.None:
                     break;
                 case PacketType.Ping:
-                    var p1 = new PingPacket(data);
-                    Process_PingPacket(p1.Deserialize());
+                    Process_PingPacket(new PingPacket(data).Deserialize());
                     break;
                 case PacketType.PingEnd:
-                    var p2 = new PingEndPacket(data);
-                    Process_PingEndPacket(p2.Deserialize());
+                    Process_PingEndPacket(new PingEndPacket(data).Deserialize());
                     break;
                 case PacketType.Message:
-                    var p3 = new MessagePacket(data);
-                    Process_MessagePacket(p3.Deserialize());
+                    Process_MessagePacket(new MessagePacket(data).Deserialize());
                     break;
                 default:
                     throw new Exception("Invalid packet");
